@@ -1,0 +1,32 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
+namespace nightofthefred
+{
+    class Gems
+    {
+        public Vector2 Position
+        {
+            get;
+            set;
+        }
+        public Texture2D Gem1;
+        public int type
+        {
+            get;
+            set;
+        }
+        public bool ammo;
+        public int Worth;
+        public Rectangle hitbox;
+        public void Update(GameTime GT)
+        {
+            hitbox = new Rectangle((int)Position.X - 50, (int)Position.Y - 50, Gem1.Width + 100, Gem1.Height + 100);
+        }
+        public void Draw(SpriteBatch sb)
+        {
+            sb.Draw(Gem1, Position, Color.White);
+        }
+
+    }
+}
