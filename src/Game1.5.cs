@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
@@ -20,7 +19,6 @@ namespace nightofthefred
 
     {
 
-        private int kills, damage, bought, money, minute2, seconds2, waves, maxWave, limbsStats;
 
         public void RemoveEverything()
         {

@@ -27,7 +27,7 @@ namespace nightofthefred
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show(e.ToString());
+                Console.Error.WriteLine(e.ToString());
             }
         }
     }
