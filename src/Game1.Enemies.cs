@@ -369,7 +369,7 @@ namespace nightofthefred
             }
             foreach (Player player in Fighters())
             {
-                if (player.meleeRect.Intersects(body))
+                if (!player.meleeRect.IsEmpty && player.meleeRect.Intersects(body))
                 {
                     dealt += player.MeleeDamage * 5;
                     hit.Play();

@@ -85,6 +85,7 @@ namespace nightofthefred
         void UpdatePlayer(Player player, GameTime gameTime, KeyboardState keys, GamePadState pad, bool shopping, bool reloadKey)
         {
             player.Update(gameTime);
+            player.meleeRect = Rectangle.Empty;
             if (player.Health <= 0 || shopping)
             {
                 return;
@@ -197,7 +198,6 @@ namespace nightofthefred
         // Melee (Equipped 3): while an arrow is held, a swing lands every 20 ticks on what meleeRect covers (that tick only).
         void Swing(Player player)
         {
-            player.meleeRect = Rectangle.Empty;
             player.SwingTimer++;
             if (player.ShootingDirection == 0 || !player.GotMelee || player.SwingTimer < 20)
             {
