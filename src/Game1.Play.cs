@@ -27,7 +27,7 @@ namespace nightofthefred
             }
 
             bool reload1 = keys.IsKeyDown(Keys.R) || PadOf(Player1, pad).Buttons.B == ButtonState.Pressed;
-            UpdatePlayer(Player1, gameTime, keys, pad, inShop, reload1);
+            UpdatePlayer(Player1, gameTime, keys, PadOf(Player1, pad), inShop, reload1);
             if (isCoop)
             {
                 GamePadState pad2 = PadOf(Player2, pad);

@@ -82,9 +82,14 @@ namespace nightofthefred
             return true;
         }
 
-        // a player's own pad: controlNumber (set at press start and character select) names it; pad is pad one
+        // a player's own pad: controlNumber (set at press start and character select) names it; pad is pad one;
+        // in co-op a keyboard player 1 (controlNumber 0) reads none, pad one being player 2's
         GamePadState PadOf(Player player, GamePadState pad)
         {
+            if (player.controlNumber == 0 && isCoop)
+            {
+                return new GamePadState();
+            }
             return player.controlNumber > 1 ? GamePad.GetState((PlayerIndex)(player.controlNumber - 1)) : pad;
         }
 
