@@ -2,7 +2,7 @@ using Microsoft.Xna.Framework.Audio;
 
 namespace nightofthefred
 {
-    /// <summary>Two songs; plays the current one (only while music is on), switches to the other, stops.</summary>
+    /// <summary>Two songs, one after the other (only while music is on); stops both.</summary>
     class Music
     {
         public SoundEffect Song1;
@@ -10,6 +10,7 @@ namespace nightofthefred
         public SoundEffectInstance Song1Instance;
         public SoundEffectInstance Song2Instance;
         private bool second;
+        private bool playing;
 
         private SoundEffectInstance Current
         {
@@ -25,23 +26,19 @@ namespace nightofthefred
             }
             if (Current != null && Current.State != SoundState.Playing)
             {
+                // the current song ended by itself: the other one follows
+                if (playing)
+                {
+                    second = !second;
+                }
                 Current.Play();
-            }
-        }
-
-        public void Switch()
-        {
-            bool playing = Current != null && Current.State == SoundState.Playing;
-            Stop();
-            second = !second;
-            if (playing && Current != null)
-            {
-                Current.Play();
+                playing = true;
             }
         }
 
         public void Stop()
         {
+            playing = false;
             if (Song1Instance != null)
             {
                 Song1Instance.Stop();
