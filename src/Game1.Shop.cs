@@ -263,6 +263,7 @@ namespace nightofthefred
                 boss.Damage = 30;
                 boss.Cash = 5000;
                 exile.Add(boss);
+                AmountSpawned++;
                 awoken = true;
                 awokenTimer = 0;
                 exileZoom = zoom;
@@ -331,35 +332,20 @@ namespace nightofthefred
                 {
                     if (boss.awake && !boss.teleport && player.Health > 0 && (player == Player1 || isCoop) && !player.Hurt && body.Intersects(player.Box))
                     {
-                        player.Hurt = true;
+                        HurtPlayer(player);
                     }
                 }
-                foreach (Bullet bullet in bullets.ToList())
+                int dealt = HitsOn(boss, body);
+                if (dealt > 0)
                 {
-                    if (body.Contains(bullet.Position))
-                    {
-                        boss.Health -= bullet.Damage;
-                        boss.hurt = true;
-                        bulletsHit++;
-                        damageDealt += bullet.Damage;
-                        DamageText text = new DamageText();
-                        text.Position = bullet.Position;
-                        text.number = bullet.Damage;
-                        damagetext.Add(text);
-                        bullets.Remove(bullet);
-                    }
+                    boss.Health -= dealt;
+                    boss.hurt = true;
                 }
 
                 if (boss.Health <= 0)
                 {
                     exile.Remove(boss);
-                    killed++;
-                    Gems gem = new Gems();
-                    gem.Gem1 = gem3;
-                    gem.type = 3;
-                    gem.Worth = boss.Cash;
-                    gem.Position = boss.Position + new Vector2(100, 300);
-                    gems.Add(gem);
+                    Reward(boss.Position, boss.Cash);
                     awoken = false;
                     awokenTimer = 0;
                     ExileSongInstance.Stop();
