@@ -23,6 +23,7 @@ namespace nightofthefred
                 musicPlayer.Stop();
                 musicPlayer2.Stop();
                 Song6Instance.Stop();
+                ExileSongInstance.Stop();
                 return;
             }
 
