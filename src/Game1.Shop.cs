@@ -16,7 +16,6 @@ namespace nightofthefred
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
         bool shopKeyHeld;
-        int vendWave = -1;
         int exileWave;
         float exileZoom;
 
@@ -187,17 +186,6 @@ namespace nightofthefred
                     numMachines++;
                 }
                 spawnMachines = true;
-            }
-
-            // a machine is used until the next wave (in Mode48, the next minute survived)
-            int wave = Mode48 ? minute : CurrentWave;
-            if (wave != vendWave)
-            {
-                vendWave = wave;
-                foreach (Vending machine in vending)
-                {
-                    machine.Used = false;
-                }
             }
 
             showVending = false;
