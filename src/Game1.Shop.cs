@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
@@ -19,66 +18,352 @@ namespace nightofthefred
         int exileWave;
         float exileZoom;
 
-        // Shop flag, player 1's gun, player 2's copy (there is no Gren2), the tile that holds its price
-        (string Flag, Weapon Gun, Weapon Gun2, Tiles Tile)[] ShopGuns()
+        // Each Buy flag the shop sets gives its gun (player 2's own copy; there is no Gren2) or melee sprites.
+        void TakePurchases(Player player)
         {
-            return new (string, Weapon, Weapon, Tiles)[]
+            if (shop.BuyGlock)
             {
-                ("BuyGlock", Glock, Glock2, GlockTile), ("BuyMagnum", Magnum, Magnum2, MagnumTile),
-                ("BuyDeagle", Deagle, Deagle2, DeagleTile), ("BuySilenced", Silenced, Silenced2, SilencedTile),
-                ("BuyRevolver", Revolver, Revolver2, RevolverTile), ("BuyRAF", RAF, RAF2, RafTile),
-                ("BuyLazer", Lazer, Lazer2, LaserTile), ("BuyTiny", Tiny, Tiny2, TinyTile),
-                ("BuySnipe", Snipe, Snipe2, SnipeTile), ("BuyAK", AK, AK2, AKTile),
-                ("BuyM16", M16, M162, M16Tile), ("BuyFamas", Famas, Famas2, FamasTile),
-                ("BuyM1", M1, M12, M1Tile), ("BuyPulse", Pulse, Pulse2, PulseTile),
-                ("BuyScar", Scar, Scar2, ScarTile), ("BuyAuto", Auto, Auto2, AutoTile),
-                ("BuyCane", Cane, Cane2, CaneTile), ("BuyBeast", Beast, Beast2, BeastTile),
-                ("BuyLazerS", Lazershotty, Lazershotty2, LazerSTile), ("BuyNormS", Normal, Normal2, NormSTile),
-                ("BuyRanger", Ranger, Ranger2, RangerTile), ("BuySpaz", Spaz, Spaz2, SpazTile),
-                ("BuySawn", Sawn, Sawn2, SawnTile), ("BuyMP40", mp40, mp402, MP40Tile),
-                ("BuyMP5", mp5, mp52, MP5Tile), ("BuyLazerSub", Lazersub, Lazersub2, LazerSubTile),
-                ("BuyP90", RCP90, RCP902, P90Tile), ("BuySkorp", Skorp, Skorp2, SkorpTile),
-                ("BuyUzi", Uzi, Uzi2, UziTile), ("BuyBarret", Barret, Barret2, BarretTile),
-                ("BuyIntervention", Intervention, Intervention2, InterventionTile), ("BuyCannon", Cannon, Cannon2, CannonTile),
-                ("BuySnipersmg", Snipersmg, Snipersmg2, SnipersmgTile), ("BuyLazersniper", Lazersniper, Lazersniper2, LazersniperTile),
-                ("BuyGatling", Gatling, Gatling2, GatlingTile), ("BuyGatlingShotty", Gatlingshotty, Gatlingshotty2, GatlingShottyTile),
-                ("BuyRocket", Rocket, Rocket2, RocketTile), ("BuyJavalin", Jav, Jav2, JavalinTile),
-                ("BuyFlak", Flak, Flak2, FlakTile), ("BuyBigCannon", BigCannon, BigCannon2, BigCannonTile),
-                ("BuyBeastR", BeastR, BeastR2, BeastRTile), ("BuyGren", Gren, Gren, GrenTile),
-                ("BuyLmgClip", LMGclip, LMGclip2, LmgClipTile), ("BuyLmgNorm", LMGnorm, LMGnorm2, LmgNormTile),
-                ("BuyLmgLazer", LMGlazer, LMGlazer2, LmgLazerTile), ("BuyPir", Pir, Pir2, PirTile),
-                ("BuyRazor", Razor, Razor2, RazorTile), ("BuyHarpoon", Harpoon, Harpoon2, HarpoonTile),
-                ("BuyCross", Cross, Cross2, CrossTile), ("BuyAcid", Acid, Acid2, AcidTile),
-                ("BuyHyper", Hyper, Hyper2, HyperTile), ("BuyBrick", Brick, Brick2, BrickTile),
-                ("BuyFlame", Flame, Flame2, FlameTile), ("BuyToast", Toast, Toast2, ToastTile),
-                ("BuyNerf", Nerf, Nerf2, NerfTile), ("BuyRay", Ray, Ray2, RayTile),
-                ("BuyWater", Water, Water2, WaterTile), ("BuyRain", Rain, Rain2, RainTile),
-            };
-        }
-
-        // Shop flag and the melee sprites north, south, east, west
-        (string Flag, AnimatedSprite N, AnimatedSprite S, AnimatedSprite E, AnimatedSprite W)[] ShopMelee()
-        {
-            return new (string, AnimatedSprite, AnimatedSprite, AnimatedSprite, AnimatedSprite)[]
-            {
-                ("BuyAxe", AxeNorth, AxeSouth, AxeEast, AxeWest),
-                ("BuyGolf", GolfNorth, GolfSouth, GolfEast, GolfWest),
-                ("BuyCricket", CricketNorth, CricketSouth, CricketEast, CricketWest),
-                ("BuyMachete", MacheteNorth, MacheteSouth, MacheteEast, MacheteWest),
-                ("BuyRPG", RPGNorth, RPGSouth, RPGEast, RPGWest),
-            };
-        }
-
-        bool TakeShopFlag(string flag)
-        {
-            FieldInfo field = typeof(Shop).GetField(flag);
-            if (!(bool)field.GetValue(shop))
-            {
-                return false;
+                shop.BuyGlock = false;
+                BuyGun(player, Glock, Glock2, GlockTile);
             }
-            field.SetValue(shop, false);
+            if (shop.BuyMagnum)
+            {
+                shop.BuyMagnum = false;
+                BuyGun(player, Magnum, Magnum2, MagnumTile);
+            }
+            if (shop.BuyDeagle)
+            {
+                shop.BuyDeagle = false;
+                BuyGun(player, Deagle, Deagle2, DeagleTile);
+            }
+            if (shop.BuySilenced)
+            {
+                shop.BuySilenced = false;
+                BuyGun(player, Silenced, Silenced2, SilencedTile);
+            }
+            if (shop.BuyRevolver)
+            {
+                shop.BuyRevolver = false;
+                BuyGun(player, Revolver, Revolver2, RevolverTile);
+            }
+            if (shop.BuyRAF)
+            {
+                shop.BuyRAF = false;
+                BuyGun(player, RAF, RAF2, RafTile);
+            }
+            if (shop.BuyLazer)
+            {
+                shop.BuyLazer = false;
+                BuyGun(player, Lazer, Lazer2, LaserTile);
+            }
+            if (shop.BuyTiny)
+            {
+                shop.BuyTiny = false;
+                BuyGun(player, Tiny, Tiny2, TinyTile);
+            }
+            if (shop.BuySnipe)
+            {
+                shop.BuySnipe = false;
+                BuyGun(player, Snipe, Snipe2, SnipeTile);
+            }
+            if (shop.BuyAK)
+            {
+                shop.BuyAK = false;
+                BuyGun(player, AK, AK2, AKTile);
+            }
+            if (shop.BuyM16)
+            {
+                shop.BuyM16 = false;
+                BuyGun(player, M16, M162, M16Tile);
+            }
+            if (shop.BuyFamas)
+            {
+                shop.BuyFamas = false;
+                BuyGun(player, Famas, Famas2, FamasTile);
+            }
+            if (shop.BuyM1)
+            {
+                shop.BuyM1 = false;
+                BuyGun(player, M1, M12, M1Tile);
+            }
+            if (shop.BuyPulse)
+            {
+                shop.BuyPulse = false;
+                BuyGun(player, Pulse, Pulse2, PulseTile);
+            }
+            if (shop.BuyScar)
+            {
+                shop.BuyScar = false;
+                BuyGun(player, Scar, Scar2, ScarTile);
+            }
+            if (shop.BuyAuto)
+            {
+                shop.BuyAuto = false;
+                BuyGun(player, Auto, Auto2, AutoTile);
+            }
+            if (shop.BuyCane)
+            {
+                shop.BuyCane = false;
+                BuyGun(player, Cane, Cane2, CaneTile);
+            }
+            if (shop.BuyBeast)
+            {
+                shop.BuyBeast = false;
+                BuyGun(player, Beast, Beast2, BeastTile);
+            }
+            if (shop.BuyLazerS)
+            {
+                shop.BuyLazerS = false;
+                BuyGun(player, Lazershotty, Lazershotty2, LazerSTile);
+            }
+            if (shop.BuyNormS)
+            {
+                shop.BuyNormS = false;
+                BuyGun(player, Normal, Normal2, NormSTile);
+            }
+            if (shop.BuyRanger)
+            {
+                shop.BuyRanger = false;
+                BuyGun(player, Ranger, Ranger2, RangerTile);
+            }
+            if (shop.BuySpaz)
+            {
+                shop.BuySpaz = false;
+                BuyGun(player, Spaz, Spaz2, SpazTile);
+            }
+            if (shop.BuySawn)
+            {
+                shop.BuySawn = false;
+                BuyGun(player, Sawn, Sawn2, SawnTile);
+            }
+            if (shop.BuyMP40)
+            {
+                shop.BuyMP40 = false;
+                BuyGun(player, mp40, mp402, MP40Tile);
+            }
+            if (shop.BuyMP5)
+            {
+                shop.BuyMP5 = false;
+                BuyGun(player, mp5, mp52, MP5Tile);
+            }
+            if (shop.BuyLazerSub)
+            {
+                shop.BuyLazerSub = false;
+                BuyGun(player, Lazersub, Lazersub2, LazerSubTile);
+            }
+            if (shop.BuyP90)
+            {
+                shop.BuyP90 = false;
+                BuyGun(player, RCP90, RCP902, P90Tile);
+            }
+            if (shop.BuySkorp)
+            {
+                shop.BuySkorp = false;
+                BuyGun(player, Skorp, Skorp2, SkorpTile);
+            }
+            if (shop.BuyUzi)
+            {
+                shop.BuyUzi = false;
+                BuyGun(player, Uzi, Uzi2, UziTile);
+            }
+            if (shop.BuyBarret)
+            {
+                shop.BuyBarret = false;
+                BuyGun(player, Barret, Barret2, BarretTile);
+            }
+            if (shop.BuyIntervention)
+            {
+                shop.BuyIntervention = false;
+                BuyGun(player, Intervention, Intervention2, InterventionTile);
+            }
+            if (shop.BuyCannon)
+            {
+                shop.BuyCannon = false;
+                BuyGun(player, Cannon, Cannon2, CannonTile);
+            }
+            if (shop.BuySnipersmg)
+            {
+                shop.BuySnipersmg = false;
+                BuyGun(player, Snipersmg, Snipersmg2, SnipersmgTile);
+            }
+            if (shop.BuyLazersniper)
+            {
+                shop.BuyLazersniper = false;
+                BuyGun(player, Lazersniper, Lazersniper2, LazersniperTile);
+            }
+            if (shop.BuyGatling)
+            {
+                shop.BuyGatling = false;
+                BuyGun(player, Gatling, Gatling2, GatlingTile);
+            }
+            if (shop.BuyGatlingShotty)
+            {
+                shop.BuyGatlingShotty = false;
+                BuyGun(player, Gatlingshotty, Gatlingshotty2, GatlingShottyTile);
+            }
+            if (shop.BuyRocket)
+            {
+                shop.BuyRocket = false;
+                BuyGun(player, Rocket, Rocket2, RocketTile);
+            }
+            if (shop.BuyJavalin)
+            {
+                shop.BuyJavalin = false;
+                BuyGun(player, Jav, Jav2, JavalinTile);
+            }
+            if (shop.BuyFlak)
+            {
+                shop.BuyFlak = false;
+                BuyGun(player, Flak, Flak2, FlakTile);
+            }
+            if (shop.BuyBigCannon)
+            {
+                shop.BuyBigCannon = false;
+                BuyGun(player, BigCannon, BigCannon2, BigCannonTile);
+            }
+            if (shop.BuyBeastR)
+            {
+                shop.BuyBeastR = false;
+                BuyGun(player, BeastR, BeastR2, BeastRTile);
+            }
+            if (shop.BuyGren)
+            {
+                shop.BuyGren = false;
+                BuyGun(player, Gren, Gren, GrenTile);
+            }
+            if (shop.BuyLmgClip)
+            {
+                shop.BuyLmgClip = false;
+                BuyGun(player, LMGclip, LMGclip2, LmgClipTile);
+            }
+            if (shop.BuyLmgNorm)
+            {
+                shop.BuyLmgNorm = false;
+                BuyGun(player, LMGnorm, LMGnorm2, LmgNormTile);
+            }
+            if (shop.BuyLmgLazer)
+            {
+                shop.BuyLmgLazer = false;
+                BuyGun(player, LMGlazer, LMGlazer2, LmgLazerTile);
+            }
+            if (shop.BuyPir)
+            {
+                shop.BuyPir = false;
+                BuyGun(player, Pir, Pir2, PirTile);
+            }
+            if (shop.BuyRazor)
+            {
+                shop.BuyRazor = false;
+                BuyGun(player, Razor, Razor2, RazorTile);
+            }
+            if (shop.BuyHarpoon)
+            {
+                shop.BuyHarpoon = false;
+                BuyGun(player, Harpoon, Harpoon2, HarpoonTile);
+            }
+            if (shop.BuyCross)
+            {
+                shop.BuyCross = false;
+                BuyGun(player, Cross, Cross2, CrossTile);
+            }
+            if (shop.BuyAcid)
+            {
+                shop.BuyAcid = false;
+                BuyGun(player, Acid, Acid2, AcidTile);
+            }
+            if (shop.BuyHyper)
+            {
+                shop.BuyHyper = false;
+                BuyGun(player, Hyper, Hyper2, HyperTile);
+            }
+            if (shop.BuyBrick)
+            {
+                shop.BuyBrick = false;
+                BuyGun(player, Brick, Brick2, BrickTile);
+            }
+            if (shop.BuyFlame)
+            {
+                shop.BuyFlame = false;
+                BuyGun(player, Flame, Flame2, FlameTile);
+            }
+            if (shop.BuyToast)
+            {
+                shop.BuyToast = false;
+                BuyGun(player, Toast, Toast2, ToastTile);
+            }
+            if (shop.BuyNerf)
+            {
+                shop.BuyNerf = false;
+                BuyGun(player, Nerf, Nerf2, NerfTile);
+            }
+            if (shop.BuyRay)
+            {
+                shop.BuyRay = false;
+                BuyGun(player, Ray, Ray2, RayTile);
+            }
+            if (shop.BuyWater)
+            {
+                shop.BuyWater = false;
+                BuyGun(player, Water, Water2, WaterTile);
+            }
+            if (shop.BuyRain)
+            {
+                shop.BuyRain = false;
+                BuyGun(player, Rain, Rain2, RainTile);
+            }
+            if (shop.BuyAxe)
+            {
+                shop.BuyAxe = false;
+                BuyMelee(player, AxeNorth, AxeSouth, AxeEast, AxeWest);
+            }
+            if (shop.BuyGolf)
+            {
+                shop.BuyGolf = false;
+                BuyMelee(player, GolfNorth, GolfSouth, GolfEast, GolfWest);
+            }
+            if (shop.BuyCricket)
+            {
+                shop.BuyCricket = false;
+                BuyMelee(player, CricketNorth, CricketSouth, CricketEast, CricketWest);
+            }
+            if (shop.BuyMachete)
+            {
+                shop.BuyMachete = false;
+                BuyMelee(player, MacheteNorth, MacheteSouth, MacheteEast, MacheteWest);
+            }
+            if (shop.BuyRPG)
+            {
+                shop.BuyRPG = false;
+                BuyMelee(player, RPGNorth, RPGSouth, RPGEast, RPGWest);
+            }
+        }
+
+        // A bought gun replaces the held one (the second gun while that is equipped), full, at its tile's price.
+        void BuyGun(Player player, Weapon gun, Weapon gun2, Tiles tile)
+        {
+            Weapon weapon = inShop ? gun : gun2;
+            weapon.AmmoUsed = 0;
+            weapon.AmmoUsed2 = 0;
+            if (player.Equipped == 2)
+            {
+                player.SecondWeapon = weapon;
+                player.SecondPrice = tile.Price;
+            }
+            else
+            {
+                player.CurrentWeapon = weapon;
+                player.CurrentPrice = tile.Price;
+            }
             bought++;
-            return true;
+        }
+
+        void BuyMelee(Player player, AnimatedSprite north, AnimatedSprite south, AnimatedSprite east, AnimatedSprite west)
+        {
+            player.MeleeWeaponN = north;
+            player.MeleeWeaponS = south;
+            player.MeleeWeaponE = east;
+            player.MeleeWeaponW = west;
+            bought++;
         }
 
         // a player's own pad: controlNumber (set at press start and character select) names it; pad is pad one;
@@ -130,36 +415,7 @@ namespace nightofthefred
                 shop.takeCash = false;
             }
 
-            foreach (var gun in ShopGuns())
-            {
-                if (TakeShopFlag(gun.Flag))
-                {
-                    Weapon weapon = inShop ? gun.Gun : gun.Gun2;
-                    weapon.AmmoUsed = 0;
-                    weapon.AmmoUsed2 = 0;
-                    if (player.Equipped == 2)
-                    {
-                        player.SecondWeapon = weapon;
-                        player.SecondPrice = gun.Tile.Price;
-                    }
-                    else
-                    {
-                        player.CurrentWeapon = weapon;
-                        player.CurrentPrice = gun.Tile.Price;
-                    }
-                }
-            }
-
-            foreach (var melee in ShopMelee())
-            {
-                if (TakeShopFlag(melee.Flag))
-                {
-                    player.MeleeWeaponN = melee.N;
-                    player.MeleeWeaponS = melee.S;
-                    player.MeleeWeaponE = melee.E;
-                    player.MeleeWeaponW = melee.W;
-                }
-            }
+            TakePurchases(player);
 
             if (shop.closeShop)
             {
