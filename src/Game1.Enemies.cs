@@ -317,8 +317,7 @@ namespace nightofthefred
             int dir = enemy.Dir;
             enemy.Character = dir == 0 ? north : dir == 1 ? east : dir == 2 ? south : west;
 
-            enemy.Touching = enemy.Distance < 100;
-            if (enemy.Touching && target.Health > 0 && !target.Hurt)
+            if (enemy.Distance < 100 && target.Health > 0 && !target.Hurt)
             {
                 HurtPlayer(target);
             }

@@ -14,12 +14,9 @@ namespace nightofthefred
         public float Speed { get; set; }
         public int playerChoice = 0;
         public int Health { get; set; }
-        public int Damage { get; set; }
         public int Dir { get; set; }
         public int Cash = 0;
-        public bool Touching;
         public double Distance;
-        public bool movingtoWaypoint { get; set; }
         public Vector2 V;
         public AnimatedSprite Character { get; set; }
         public Rectangle Box;
@@ -30,15 +27,11 @@ namespace nightofthefred
         public Rectangle BoxLEFT;
         public Rectangle BoxRIGHT;
         public bool Wall;
-        public int ExtraBounce = 0;
         public int randomColour = 0;
-        public int timerStuck = 0;
         public int checkSpawn = 0;
 
         protected Random random;
         double length;
-        Vector2 waypoint = new Vector2(0, 0);
-        int currentWaypoint = 0;
         int targetChange = 0;
         Vector2 applyTargetChange;
         bool reachedTarget = false;
@@ -62,7 +55,6 @@ namespace nightofthefred
                 }
             }
             checkSpawn++;
-            timerStuck++;
             BoxRIGHT = new Rectangle((int)Position.X + 100, (int)Position.Y + 110, 100, 80);
             BoxLEFT = new Rectangle((int)Position.X - 40, (int)Position.Y + 110, 100, 80);
             BoxUP = new Rectangle((int)Position.X, (int)Position.Y + 110 - 50, 100, 80);
@@ -73,32 +65,19 @@ namespace nightofthefred
         {
             if (Direction == 1)
             {
-                Position += new Vector2(-(Speed + ExtraBounce), 0);
+                Position += new Vector2(-Speed, 0);
             }
             if (Direction == 3)
             {
-                Position += new Vector2(Speed + ExtraBounce, 0);
+                Position += new Vector2(Speed, 0);
             }
             if (Direction == 2)
             {
-                Position += new Vector2(0, -(Speed + ExtraBounce));
+                Position += new Vector2(0, -Speed);
             }
             if (Direction == 4)
             {
-                Position += new Vector2(0, Speed + ExtraBounce);
-            }
-        }
-
-        public void SetWaypoint(GameTime gameTime)
-        {
-            if (currentWaypoint == 0)
-            {
-                currentWaypoint = 1;
-                waypoint = new Vector2(-500, 100);
-            }
-            if (currentWaypoint == 2)
-            {
-                waypoint = new Vector2(1000, -300);
+                Position += new Vector2(0, Speed);
             }
         }
 
@@ -118,18 +97,6 @@ namespace nightofthefred
         public void MovetoWaypoint(GameTime gameTime)
         {
             Box = new Rectangle((int)Position.X, (int)Position.Y, Character.Texture.Width, Character.Texture.Height);
-            if (movingtoWaypoint)
-            {
-                V = new Vector2(waypoint.X - Position.X, waypoint.Y - Position.Y);
-                length = Math.Sqrt((V.X * V.X) + (V.Y * V.Y));
-                V.X /= (float)length;
-                V.Y /= (float)length;
-                Position += new Vector2(Speed * V.X, Speed * V.Y);
-                if (Math.Abs(Position.X - waypoint.X) < 50 && Math.Abs(Position.Y - waypoint.Y) < 50)
-                {
-                    currentWaypoint++;
-                }
-            }
         }
 
         public virtual void Attack(GameTime gameTime, Vector2 Target)

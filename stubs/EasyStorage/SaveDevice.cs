@@ -19,49 +19,36 @@ namespace EasyStorage
 
     public class FileSaveDevice : IAsyncSaveDevice
     {
-        public readonly string RootFolder;
+        readonly string rootFolder;
 
         public FileSaveDevice()
-            : this(DefaultRoot())
         {
-        }
-
-        public FileSaveDevice(string rootFolder)
-        {
-            RootFolder = rootFolder;
-        }
-
-        static string DefaultRoot()
-        {
-            string root = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            if (string.IsNullOrEmpty(root))
+            rootFolder = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            if (string.IsNullOrEmpty(rootFolder))
             {
-                root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share");
+                rootFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share");
             }
-            return root;
         }
 
         public bool IsReady
         {
-            get { return !string.IsNullOrEmpty(RootFolder); }
+            get { return !string.IsNullOrEmpty(rootFolder); }
         }
 
         string PathOf(string containerName, string fileName)
         {
-            return Path.Combine(RootFolder, containerName, fileName);
+            return Path.Combine(rootFolder, containerName, fileName);
         }
 
-        // Writes at once (no thread): into a temporary file first, so a failed save leaves the old file whole.
+        // Writes at once (no thread).
         public void SaveAsync(string containerName, string fileName, FileAction action)
         {
             string path = PathOf(containerName, fileName);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            string temp = path + ".tmp";
-            using (FileStream stream = File.Create(temp))
+            using (FileStream stream = File.Create(path))
             {
                 action(stream);
             }
-            File.Move(temp, path, true);
         }
 
         public bool FileExists(string containerName, string fileName)
