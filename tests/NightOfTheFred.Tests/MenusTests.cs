@@ -1,3 +1,5 @@
+using System.IO;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using nightofthefred;
@@ -5,24 +7,13 @@ using Xunit;
 
 namespace NightOfTheFred.Tests
 {
+    /// <summary>Start-up, the menus, Fred's Diary, pause and the Konami code (Game1.Update.cs).</summary>
     public class MenusTests
     {
-        // A key pressed for one tick, then let go.
-        static void Press(GameHarness h, params Keys[] keys)
-        {
-            foreach (Keys key in keys)
-            {
-                h.Tick(key);
-                h.Tick();
-            }
-        }
-
-        // The main menu, with the Enter that left the press-start screen let go.
         static GameHarness AtMainMenu()
         {
             GameHarness h = new GameHarness();
             h.ToMainMenu();
-            h.Tick();
             return h;
         }
 
@@ -38,9 +29,23 @@ namespace NightOfTheFred.Tests
             {
                 h.TickUntil(() => h.Get<bool>("NewText"), 10);
                 Assert.False(h.Get<bool>("loadGame"));
-                Assert.NotNull(h.Get<Player>("Player1"));
+                h.TickUntil(() => h.Get<bool>("NewText2"), 10);
+                h.TickUntil(() => h.Get<bool>("almostDone"), 10);
                 h.ToMainMenu();
-                Assert.Equal(1, State(h));
+            }
+        }
+
+        [Fact]
+        public void MainMenuTogglesTheUpdateNoticeAndItsLastEntryExits()
+        {
+            using (GameHarness h = AtMainMenu())
+            {
+                h.Press(Keys.U);
+                Assert.True(h.Get<bool>("displayUpdate"));
+                h.Press(Keys.U);
+                Assert.False(h.Get<bool>("displayUpdate"));
+                h.Press(Keys.Up, Keys.Enter);
+                Assert.True((bool)typeof(Game).GetField("_shouldExit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(h.Game));
             }
         }
 
@@ -49,27 +54,30 @@ namespace NightOfTheFred.Tests
         {
             using (GameHarness h = AtMainMenu())
             {
-                Press(h, Keys.S, Keys.S, Keys.S, Keys.Enter);
+                h.Press(Keys.S, Keys.S, Keys.S, Keys.Enter);
                 Assert.Equal(69, State(h));
-                Press(h, Keys.Enter);
+                h.Press(Keys.Enter);
                 Assert.Equal(1, h.Get<int>("gore"));
-                Press(h, Keys.Up, Keys.Enter);
+                h.Press(Keys.Up, Keys.Enter);
                 Assert.False(h.Get<bool>("music"));
+                h.Press(Keys.Back);
+                Assert.Equal(1, State(h));
                 Assert.Equal(SoundState.Stopped, h.Get<SoundEffectInstance>("Song1Instance").State);
             }
         }
 
         [Fact]
-        public void DiaryShowsTheSavedStats()
+        public void DiaryShowsTheStatsOfTheSaveFile()
         {
             using (GameHarness h = AtMainMenu())
             {
-                h.Set("kills", 42);
-                h.Call("SaveStats");
-                h.Set("kills", 0);
-                Press(h, Keys.Down, Keys.Down, Keys.Enter);
+                File.WriteAllLines(h.StatsFile, new[] { "42", "900", "7000", "3", "2", "30", "11", "12", "80" });
+                h.Press(Keys.Down, Keys.Down, Keys.Enter);
                 Assert.Equal(12, State(h));
                 Assert.Equal(42, h.Get<int>("kills"));
+                Assert.Equal(7000, h.Get<int>("money"));
+                Assert.Equal(12, h.Get<int>("maxWave"));
+                Assert.Equal(80, h.Get<int>("limbsStats"));
             }
         }
 
@@ -78,10 +86,11 @@ namespace NightOfTheFred.Tests
         {
             using (GameHarness h = AtMainMenu())
             {
-                Press(h, Keys.Enter, Keys.Up, Keys.Enter, Keys.Down, Keys.Enter, Keys.Down, Keys.Down, Keys.Enter);
+                h.Press(Keys.Enter, Keys.Up, Keys.Enter, Keys.Down, Keys.Enter, Keys.Down, Keys.Down, Keys.Enter);
                 Player player = h.Get<Player>("Player1");
                 Assert.Equal(0, State(h));
                 Assert.Equal(2, h.Get<int>("currentlevel"));
+                Assert.Equal(new Vector2(-1445, -2433), player.Position);
                 Assert.True(h.Get<bool>("Mode48"));
                 Assert.True(h.Get<bool>("betweenWave"));
                 Assert.Equal("Geek", player.CurrentCharacter);
@@ -94,9 +103,9 @@ namespace NightOfTheFred.Tests
         {
             using (GameHarness h = AtMainMenu())
             {
-                Press(h, Keys.Down, Keys.Enter, Keys.Down, Keys.Enter, Keys.Enter, Keys.Enter);
+                h.Press(Keys.Down, Keys.Enter, Keys.Down, Keys.Enter, Keys.Enter, Keys.Enter);
                 Assert.Equal(20, State(h));
-                Press(h, Keys.Up, Keys.Enter);
+                h.Press(Keys.Up, Keys.Enter);
                 Assert.Equal(0, State(h));
                 Assert.True(h.Get<bool>("isCoop"));
                 Assert.True(h.Get<bool>("newMap1"));
@@ -106,31 +115,30 @@ namespace NightOfTheFred.Tests
         }
 
         [Fact]
-        public void PauseResumesRestartsFromGameOverAndQuitsToTheMenu()
+        public void PauseResumesRestartsOpensOptionsAndQuitsToTheMenu()
         {
             using (GameHarness h = AtMainMenu())
             {
-                Press(h, Keys.Enter, Keys.Enter, Keys.Enter, Keys.Down, Keys.Enter);
-                Press(h, Keys.Escape);
+                h.Press(Keys.Enter, Keys.Enter, Keys.Enter, Keys.Down, Keys.Enter);
+                h.Press(Keys.Escape);
                 Assert.True(h.Get<bool>("pause"));
-                Press(h, Keys.Enter);
+                h.Press(Keys.Enter);
                 Assert.False(h.Get<bool>("pause"));
 
-                // Draw's game-over "carry on" selects pause entry 2: the round restarts.
                 Player player = h.Get<Player>("Player1");
-                player.Health = 0;
+                player.Health = 100;
                 h.Set("CurrentWave", 7);
-                h.Set("pause", true);
-                MenuInput pausemenu = h.Get<MenuInput>("pausemenu");
-                pausemenu.currentSelection = 2;
-                pausemenu.EnterPressed = true;
-                h.Tick(Keys.Enter);
+                h.Press(Keys.Escape, Keys.Down, Keys.Enter);
                 Assert.False(h.Get<bool>("pause"));
                 Assert.Equal(300, player.Health);
                 Assert.Equal(1, h.Get<int>("CurrentWave"));
                 Assert.Equal("BigGuy", player.CurrentCharacter);
 
-                Press(h, Keys.Escape, Keys.Up, Keys.Enter);
+                h.Press(Keys.Escape, Keys.Down, Keys.Down, Keys.Enter);
+                Assert.Equal(69, State(h));
+                h.Press(Keys.Back);
+                Assert.True(h.Get<bool>("pause"));
+                h.Press(Keys.Down, Keys.Enter);
                 Assert.Equal(1, State(h));
                 Assert.False(h.Get<bool>("pause"));
             }
@@ -141,17 +149,14 @@ namespace NightOfTheFred.Tests
         {
             using (GameHarness h = AtMainMenu())
             {
-                Press(h, Keys.Enter, Keys.Enter, Keys.Enter);
+                h.Press(Keys.Enter, Keys.Enter, Keys.Enter);
                 Assert.Equal(20, State(h));
-                for (int i = 0; i < 30; i++)
-                {
-                    h.Tick(Keys.Back);
-                }
+                h.Ticks(30, Keys.Back);
                 Assert.Equal(30, State(h));
                 h.Tick();
-                Press(h, Keys.Back);
+                h.Press(Keys.Back);
                 Assert.Equal(2, State(h));
-                Press(h, Keys.Back);
+                h.Press(Keys.Back);
                 Assert.Equal(1, State(h));
             }
         }
@@ -161,18 +166,24 @@ namespace NightOfTheFred.Tests
         {
             using (GameHarness h = new GameHarness())
             {
-                h.ToMainMenu();
-                for (int i = 0; i < 30; i++)
-                {
-                    h.Tick(Keys.Enter);
-                }
+                h.TickUntil(() => State(h) == 11, 2000);
+                h.Ticks(60, Keys.Enter);
                 Assert.Equal(1, State(h));
                 h.Tick();
-                for (int i = 0; i < 30; i++)
-                {
-                    h.Tick(Keys.Enter);
-                }
+                h.Ticks(30, Keys.Enter);
                 Assert.Equal(2, State(h));
+            }
+        }
+
+        [Fact]
+        public void TheKonamiCodeTypedOnTheMenuIsDetected()
+        {
+            using (GameHarness h = AtMainMenu())
+            {
+                h.PressReal(Keys.Up, Keys.Up, Keys.Down, Keys.Down, Keys.Left, Keys.Right, Keys.Left, Keys.Right, Keys.B);
+                Assert.False(h.Get<bool>("konamiCode"));
+                h.PressReal(Keys.A);
+                Assert.True(h.Get<bool>("konamiCode"));
             }
         }
     }
