@@ -819,6 +819,7 @@ namespace nightofthefred
                 Lazershotty.BulletTexture = txLazer;
                 Lazershotty.Character = LazershottySide;
                 Lazershotty.CharacterFront = LazershottyFront;
+                Lazershotty.Mobility =7;
                 Lazershotty.MaxAmmo = Lazershotty.Ammo * 9;
 
                 Lazershotty2 = new Weapon();
@@ -826,8 +827,6 @@ namespace nightofthefred
 
                 SawnFront = Content.Load<Texture2D>("Guns/Shotgun/SawnFront");
                 SawnSide = Content.Load<Texture2D>("Guns/Shotgun/SawnSide");
-
-                Lazershotty.Mobility =7;
 
                 Sawn = new Weapon();
                 Sawn.Name = "Sawn";

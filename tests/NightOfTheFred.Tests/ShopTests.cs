@@ -153,6 +153,22 @@ namespace NightOfTheFred.Tests
                 Assert.Equal(500, p2.Cash);
                 Assert.Same(h.Get<Weapon>("Pistol"), p1.CurrentWeapon);
                 Assert.Equal(1000, p1.Cash);
+
+                // player 2's own copy of a gun is the gun: as quick on foot, as explosive (fired from the keyboard)
+                p2.CurrentWeapon = h.Get<Weapon>("Lazershotty");
+                h.Tick();
+                float speed = p2.Speed;
+                p2.CurrentWeapon = h.Get<Weapon>("Lazershotty2");
+                h.Tick();
+                Assert.Equal(speed, p2.Speed);
+                p1.CurrentWeapon = h.Get<Weapon>("Rocket2");
+                List<Explosion> blasts = h.Get<List<Explosion>>("explosion");
+                h.KeyDown(Keys.Right);
+                for (int i = 0; i < 120 && blasts.Count == 0; i++)
+                {
+                    h.Tick();
+                }
+                Assert.NotEmpty(blasts);
             }
         }
 

@@ -61,6 +61,10 @@ namespace nightofthefred
             Newweapon.CharacterFront = weapon.CharacterFront;
             Newweapon.Mobility = weapon.Mobility;
             Newweapon.MaxAmmo = weapon.MaxAmmo;
+            Newweapon.Rainbow = weapon.Rainbow;
+            Newweapon.explosive = weapon.explosive;
+            Newweapon.acid = weapon.acid;
+            Newweapon.fire = weapon.fire;
             return Newweapon;
         }
 
