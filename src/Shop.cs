@@ -2825,6 +2825,11 @@ namespace nightofthefred
                         if (Pistol1.Position.Y > 30 && Pistol1.Position.Y < 640 && Pistol1.alpha < 150)
                         { Pistol1.alpha += 20; }
 
+                        if (Pistol2.Position.Y < 30 || Pistol2.Position.Y > 640)
+                        { if (Pistol2.alpha >= 0) { Pistol2.alpha -= 20; } }
+                        if (Pistol2.Position.Y > 30 && Pistol2.Position.Y < 640 && Pistol2.alpha < 150)
+                        { Pistol2.alpha += 20; }
+
                         if (Pistol3.Position.Y < 30 || Pistol3.Position.Y > 640)
                         { if (Pistol3.alpha >= 0) { Pistol3.alpha -= 20; } }
                         if (Pistol3.Position.Y > 30 && Pistol3.Position.Y < 640 && Pistol3.alpha < 150)
@@ -2857,7 +2862,7 @@ namespace nightofthefred
 
                         if (Pistol9.Position.Y < 30 || Pistol9.Position.Y > 640)
                         { if (Pistol9.alpha >= 0) { Pistol9.alpha -= 20; } }
-                        if (Pistol9.Position.Y > 30 && Pistol9.Position.Y < 640 && Pistol9.alpha < 190)
+                        if (Pistol9.Position.Y > 30 && Pistol9.Position.Y < 640 && Pistol9.alpha < 150)
                         { Pistol9.alpha += 20; }
 
                     }
