@@ -92,7 +92,7 @@ namespace nightofthefred
                 healthincreaseWait++;
                 if (healthincreaseWait > 60)
                 {
-                    Health += 2;
+                    Health = Math.Min(Health + 2, MaxHealth);
                     healthincreaseWait = 0;
                 }
             }
