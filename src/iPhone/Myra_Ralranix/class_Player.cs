@@ -978,7 +978,7 @@ namespace nightofthefred
 
                 if (Equipped == 2 && justSwapped)
                 {
-                    spriteBatch.Draw(SecondWeapon.Character, new Vector2(Position.X + 52 - (SecondWeapon.Character.Width / 2), Position.Y - 80 - CurrentWeapon.Character.Height), new Color(justSwappedAlpha, justSwappedAlpha, justSwappedAlpha, justSwappedAlpha));
+                    spriteBatch.Draw(SecondWeapon.Character, new Vector2(Position.X + 52 - (SecondWeapon.Character.Width / 2), Position.Y - 80 - SecondWeapon.Character.Height), new Color(justSwappedAlpha, justSwappedAlpha, justSwappedAlpha, justSwappedAlpha));
                 }
             }
 
@@ -991,7 +991,7 @@ namespace nightofthefred
 
                 if (Equipped == 2 && justSwapped)
                 {
-                    spriteBatch.Draw(SecondWeapon.Character, new Vector2(Position.X + 52 - (SecondWeapon.Character.Width / 2), Position.Y - 75 - CurrentWeapon.Character.Height), new Color(justSwappedAlpha, justSwappedAlpha, justSwappedAlpha, justSwappedAlpha));
+                    spriteBatch.Draw(SecondWeapon.Character, new Vector2(Position.X + 52 - (SecondWeapon.Character.Width / 2), Position.Y - 75 - SecondWeapon.Character.Height), new Color(justSwappedAlpha, justSwappedAlpha, justSwappedAlpha, justSwappedAlpha));
                 }
             }
 
