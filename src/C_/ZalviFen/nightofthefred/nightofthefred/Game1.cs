@@ -48,7 +48,7 @@ namespace nightofthefred
             {
                 int someText = 0;
                 Random RandomText = new Random();
-                someText = RandomText.Next(10);
+                someText = RandomText.Next(11);
 
                 if (waitLoad < 3)
                 {
@@ -91,7 +91,7 @@ namespace nightofthefred
                 }
 
                 GraphicsDevice.Clear(Color.Black);
-                SpriteBatch spriteBatch = new SpriteBatch(GraphicsDevice);
+                using SpriteBatch spriteBatch = new SpriteBatch(GraphicsDevice);
                 SpriteFont font1 = Content.Load<SpriteFont>("font1");
                 spriteBatch.Begin(SpriteSortMode.Deferred, null, null, null, null, null, spriteScale);
                 Texture2D FREDSOFTHEDEAD = Content.Load<Texture2D>("LoadingScreen");
@@ -103,7 +103,7 @@ namespace nightofthefred
             }
             if (waitLoad > 0)
             {
-                SpriteBatch spriteBatch8 = new SpriteBatch(GraphicsDevice);
+                using SpriteBatch spriteBatch8 = new SpriteBatch(GraphicsDevice);
                 SpriteFont font18 = Content.Load<SpriteFont>("font1");
                 spriteBatch8.Begin(SpriteSortMode.Deferred, null, null, null, null, null, spriteScale);
                 if (almostDone == true)
@@ -354,7 +354,7 @@ namespace nightofthefred
 
                                 if (i >= 70)
                                 {
-                                    spriteBatch.Draw(Dirt, new Vector2(-16000 + ((i - 10) * 2000), -10000), Color.White);
+                                    spriteBatch.Draw(Dirt, new Vector2(-16000 + ((i - 70) * 2000), -10000), Color.White);
                                 }
                                 if (i >= 60)
                                 {
@@ -389,7 +389,7 @@ namespace nightofthefred
                             {
                                 if (i >= 70)
                                 {
-                                    spriteBatch.Draw(Grass, new Vector2(-16000 + ((i - 10) * 2000), -10000), Color.White);
+                                    spriteBatch.Draw(Grass, new Vector2(-16000 + ((i - 70) * 2000), -10000), Color.White);
                                 }
                                 if (i >= 60)
                                 {
@@ -430,7 +430,7 @@ namespace nightofthefred
                         {
                             if (i >= 70)
                             {
-                                spriteBatch.Draw(Grass, new Vector2(-16000 + ((i - 10) * 2000), -10000), Color.White);
+                                spriteBatch.Draw(Grass, new Vector2(-16000 + ((i - 70) * 2000), -10000), Color.White);
                             }
                             if (i >= 60)
                             {
@@ -1086,8 +1086,8 @@ namespace nightofthefred
                             {
                                 alpha = alpha - (waveTimer - 2 * 60);
                             }
-                            spriteBatch.Draw(wavecomplete, new Vector2(((viewport.Bounds.Width) / 2) - (wavecomplete.Width / 2), (viewport.Bounds.Height) / 2 - 200), new Color(alpha, alpha, alpha, alpha));
-                            spriteBatch.DrawString(font2, "" + CurrentWave, new Vector2(((viewport.Bounds.Width) / 2) - (wavecomplete.Width / 2) + (20 * 11), (viewport.Bounds.Height) / 2 - (10 * 20)), new Color(alpha, alpha, alpha, alpha));
+                            spriteBatch.Draw(wavecomplete, new Vector2(((baseScreenSize.X) / 2) - (wavecomplete.Width / 2), (baseScreenSize.Y) / 2 - 200), new Color(alpha, alpha, alpha, alpha));
+                            spriteBatch.DrawString(font2, "" + CurrentWave, new Vector2(((baseScreenSize.X) / 2) - (wavecomplete.Width / 2) + (20 * 11), (baseScreenSize.Y) / 2 - (10 * 20)), new Color(alpha, alpha, alpha, alpha));
                         }
 
                         if (thetime >= 0)
@@ -1286,7 +1286,7 @@ namespace nightofthefred
                         {
                             accuracyPrint = "90";
                         }
-                        else if (accuracy2 < 100)
+                        else if (accuracy2 <= 100)
                         {
                             accuracyPrint = "100";
                         }
