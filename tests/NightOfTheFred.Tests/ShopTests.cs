@@ -164,11 +164,7 @@ namespace NightOfTheFred.Tests
                 p1.CurrentWeapon = h.Get<Weapon>("Rocket2");
                 List<Explosion> blasts = h.Get<List<Explosion>>("explosion");
                 h.KeyDown(Keys.Right);
-                for (int i = 0; i < 120 && blasts.Count == 0; i++)
-                {
-                    h.Tick();
-                }
-                Assert.NotEmpty(blasts);
+                h.TickUntil(() => blasts.Count > 0, 120);
             }
         }
 
