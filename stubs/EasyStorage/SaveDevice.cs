@@ -1,5 +1,5 @@
 // Stand-in for the EasyStorage library (an XNA 4.0 save-game helper that no package registry serves).
-// Written only from what the game calls: Game1's IAsyncSaveDevice field, and SaveStats/loadStats (Game1.5.cs)
+// Written only from what the game calls: Game1's IAsyncSaveDevice field, and SaveStats/loadStats (Game1.ResetAndStats.cs)
 // using IsReady, SaveAsync, FileExists and Load with a FileAction. FileSaveDevice keeps each container as a
 // folder under $XDG_DATA_HOME (else ~/.local/share) and reads and writes the real files.
 using System;
