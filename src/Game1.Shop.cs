@@ -9,8 +9,8 @@ using Microsoft.Xna.Framework.Input;
 namespace nightofthefred
 {
     /// <summary>
-    /// The shop (J10), the vending machines (J11), each player's own shop and machine in co-op (J14) and the
-    /// Exile boss (J15). UpdatePlay calls UpdateShop, UpdateVending and UpdateExile each play tick.
+    /// The shop, the vending machines, each player's own shop and machine in co-op and the Exile boss.
+    /// UpdatePlay calls UpdateShop, UpdateVending and UpdateExile each play tick.
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
