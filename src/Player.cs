@@ -525,47 +525,47 @@ namespace nightofthefred
                     }
                 }
 
-                Vector2 Vector = gamepad.ThumbSticks.Left;
+                Vector2 leftthumbstick = gamepad.ThumbSticks.Left;
 
-                if (Vector.Length() != 0)
+                if (leftthumbstick.Length() != 0)
                 {
                     Moving = true;
-                    Vector.Normalize();
+                    leftthumbstick.Normalize();
 
                     if (!slowed)
                     {
-                        this.Position += new Vector2(Vector.X * this.Speed, -Vector.Y * this.Speed);
+                        this.Position += new Vector2(leftthumbstick.X * this.Speed, -leftthumbstick.Y * this.Speed);
                     }
 
                     else
                     {
-                        this.Position += new Vector2(Vector.X * this.Speed / 2, -Vector.Y * this.Speed / 2);
+                        this.Position += new Vector2(leftthumbstick.X * this.Speed / 2, -leftthumbstick.Y * this.Speed / 2);
                     }
 
-                    float num1 = Vector.X;
-                    float num2 = Vector.Y;
-                    float num3 = Vector.X = (Vector.X * -1);
-                    float num4 = Vector.Y = (Vector.Y * -1);
+                    float NormalXPos = leftthumbstick.X;
+                    float NormalYPos = leftthumbstick.Y;
+                    float NormalXNeg = leftthumbstick.X = (leftthumbstick.X * -1);
+                    float NormalYNeg = leftthumbstick.Y = (leftthumbstick.Y * -1);
 
-                    if (num1 > num2 && num1 > num4 && num1 > num3) //Character facing Right
+                    if (NormalXPos > NormalYPos && NormalXPos > NormalYNeg && NormalXPos > NormalXNeg) //Character facing Right
                     {
                         Moving = true;
                         Direction = 2;
                     }
 
-                    if (num3 > num2 && num3 > num4 && num3 > num1) //Character facing left
+                    if (NormalXNeg > NormalYPos && NormalXNeg > NormalYNeg && NormalXNeg > NormalXPos) //Character facing left
                     {
                         Moving = true;
                         Direction = 4;
                     }
 
-                    if (num2 > num4 && num2 > num1 && num2 > num3 ) //Character facing up
+                    if (NormalYPos > NormalYNeg && NormalYPos > NormalXPos && NormalYPos > NormalXNeg ) //Character facing up
                     {
                         Moving = true;
                         Direction = 1;
                     }
 
-                    if (num4 > num2 && num4 > num1 && num4 > num3) //Character facing down
+                    if (NormalYNeg > NormalYPos && NormalYNeg > NormalXPos && NormalYNeg > NormalXNeg) //Character facing down
                     {
                         Moving = true;
                         Direction = 3;
@@ -577,16 +577,16 @@ namespace nightofthefred
                     Moving = false;
                 }
 
-                Vector2 vector2 = gamepad.ThumbSticks.Right;
+                Vector2 rightthumbstick = gamepad.ThumbSticks.Right;
 
-                if (vector2.Length() != 0 || keyState.IsKeyDown(Keys.Right) || keyState.IsKeyDown(Keys.Left) || keyState.IsKeyDown(Keys.Up) || keyState.IsKeyDown(Keys.Down))
+                if (rightthumbstick.Length() != 0 || keyState.IsKeyDown(Keys.Right) || keyState.IsKeyDown(Keys.Left) || keyState.IsKeyDown(Keys.Up) || keyState.IsKeyDown(Keys.Down))
                 {
-                    vector2.Normalize();
+                    rightthumbstick.Normalize();
 
-                    float num1 = vector2.X;
-                    float num2 = vector2.Y;
-                    float num3 = vector2.X = (vector2.X * -1);
-                    float num4 = vector2.Y = (vector2.Y * -1);
+                    float NormalXPos = rightthumbstick.X;
+                    float NormalYPos = rightthumbstick.Y;
+                    float NormalXNeg = rightthumbstick.X = (rightthumbstick.X * -1);
+                    float NormalYNeg = rightthumbstick.Y = (rightthumbstick.Y * -1);
 
                     if (Equipped == 3)
                     {
@@ -597,25 +597,25 @@ namespace nightofthefred
                     {
                         Swinging = true;
 
-                        if (num1 > num2 && num1 > num4 && num1 > num3) //Character facing Right
+                        if (NormalXPos > NormalYPos && NormalXPos > NormalYNeg && NormalXPos > NormalXNeg) //Character facing Right
                         {
                             ShootingDirection = 2;
                             Swinging = true;
                         }
 
-                        if (num3 > num2 && num3 > num4 && num3 > num1) //Character facing left
+                        if (NormalXNeg > NormalYPos && NormalXNeg > NormalYNeg && NormalXNeg > NormalXPos) //Character facing left
                         {
                             ShootingDirection = 4;
                             Swinging = true;
                         }
 
-                        if (num2 > num4 && num2 > num1 && num2 > num3) //Character facing up
+                        if (NormalYPos > NormalYNeg && NormalYPos > NormalXPos && NormalYPos > NormalXNeg) //Character facing up
                         {
                             ShootingDirection = 1;
                             Swinging = true;
                         }
 
-                        if (num4 > num2 && num4 > num1 && num4 > num3) //Character facing down
+                        if (NormalYNeg > NormalYPos && NormalYNeg > NormalXPos && NormalYNeg > NormalXNeg) //Character facing down
                         {
                             ShootingDirection = 3;
                             Swinging = true;
@@ -624,7 +624,7 @@ namespace nightofthefred
 
                     if (Equipped == 2 || Equipped == 4)
                     {
-                        if (((num1 > num2 && num1 > num4) && num1 > num3) || keyState.IsKeyDown(Keys.Right)) //Character shooting right
+                        if (((NormalXPos > NormalYPos && NormalXPos > NormalYNeg) && NormalXPos > NormalXNeg) || keyState.IsKeyDown(Keys.Right)) //Character shooting right
                         {
                             if (CurrentCharacter == "Dad" || CurrentCharacter == "Fred" || CurrentCharacter == "Geek") //Character gun offsets
                             {
@@ -673,7 +673,7 @@ namespace nightofthefred
                             Rotation = -.02f;
                         }
 
-                        else if (((num3 > num2 && num3 > num4) && num3 > num1) || keyState.IsKeyDown(Keys.Left)) //Character shooting left
+                        else if (((NormalXNeg > NormalYPos && NormalXNeg > NormalYNeg) && NormalXNeg > NormalXPos) || keyState.IsKeyDown(Keys.Left)) //Character shooting left
                         {
                             if (CurrentCharacter == "Dad" || CurrentCharacter == "Fred" || CurrentCharacter == "Geek") //Character gun offsets
                             {
@@ -722,14 +722,14 @@ namespace nightofthefred
                             Rotation = 3.14f;
                         }
 
-                        else if (((num2 > num4 && num2 > num1) && num2 > num3) || keyState.IsKeyDown(Keys.Up)) //Character shooting up
+                        else if (((NormalYPos > NormalYNeg && NormalYPos > NormalXPos) && NormalYPos > NormalXNeg) || keyState.IsKeyDown(Keys.Up)) //Character shooting up
                         {
                             ShootingDirection = 1;
                             Shooting = true;
                             Rotation = 4.71f;
                         }
 
-                        else if (((num4 > num2 && num4 > num1) && num4 > num3) || keyState.IsKeyDown(Keys.Down)) //Character shooting down
+                        else if (((NormalYNeg > NormalYPos && NormalYNeg > NormalXPos) && NormalYNeg > NormalXNeg) || keyState.IsKeyDown(Keys.Down)) //Character shooting down
                         {
                             if (CurrentCharacter == "Dad" || CurrentCharacter == "Dad") //Character gun offsets
                             {
@@ -955,7 +955,7 @@ namespace nightofthefred
                     Direction = 4;
                     extraOffset = new Vector2(-Speed, 0);
                 }
-                else if (Vector.Length() == 0)
+                else if (leftthumbstick.Length() == 0)
                 {
                     Moving = false;
                 }
