@@ -182,7 +182,7 @@ namespace nightofthefred
                 V.X = V.X / (float)length;
                 V.Y = V.Y / (float)length;
 
-                Position += new Vector2((float)Speed * V.X, (float)Speed * V.Y);
+                Position += new Vector2(Speed * V.X, Speed * V.Y);
                 if (Position.X < waypoint.X + 50 && Position.X > waypoint.X - 50 && Position.Y < waypoint.Y + 50 && Position.Y > waypoint.Y - 50)
                 {
                     currentWaypoint++;
@@ -299,10 +299,10 @@ namespace nightofthefred
                 V.Y = V.Y / (float)length;
                 if (!hurt)
                 {
-                    Position += new Vector2((float)Speed * V.X / 1, (float)Speed * V.Y / 1);
+                    Position += new Vector2(Speed * V.X / 1, Speed * V.Y / 1);
                 }
                 else
-                    Position += new Vector2((float)Speed * V.X / 1, (float)Speed * V.Y / 1) / 3;
+                    Position += new Vector2(Speed * V.X / 1, Speed * V.Y / 1) / 3;
 
         }
 

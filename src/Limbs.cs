@@ -110,12 +110,12 @@ namespace nightofthefred
             if (Time < 150)
             {
                 spriteBatch.Draw(Character, Position, null, color1, Rotation,
-                    new Vector2((float)(Character.Width / 2), (float)(Character.Height / 2)), 1.0f, SpriteEffects.None, Position.Y);
+                    new Vector2(Character.Width / 2, Character.Height / 2), 1.0f, SpriteEffects.None, Position.Y);
             }
             else
             {
                 spriteBatch.Draw(Character, Position, null, color1, Rotation,
-                    new Vector2((float)(Character.Width / 2), (float)(Character.Height / 2)), 1.0f, SpriteEffects.None, Position.Y - 320);
+                    new Vector2(Character.Width / 2, Character.Height / 2), 1.0f, SpriteEffects.None, Position.Y - 320);
             }
         }
     }

@@ -82,7 +82,7 @@ namespace nightofthefred
                 Vector2 origin = new Vector2(particle.Texture.Width / 2f, particle.Texture.Height / 2f);
                 float fade = MathHelper.Clamp(particle.TTL / (float)life, 0f, 1f);
                 spriteBatch.Draw(particle.Texture, particle.Position, null, particle.Color * fade, particle.Angle, origin,
-                    (float)size, SpriteEffects.None, 1f);
+                    size, SpriteEffects.None, 1f);
             }
         }
     }

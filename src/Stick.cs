@@ -170,7 +170,7 @@ namespace nightofthefred
                 length = Math.Sqrt((V.X * V.X) + (V.Y * V.Y));
                 V.X /= (float)length;
                 V.Y /= (float)length; 
-                Position += new Vector2((float)Speed * V.X, (float)Speed * V.Y);
+                Position += new Vector2(Speed * V.X, Speed * V.Y);
                 if (Position.X < waypoint.X + 50 && Position.X > waypoint.X - 50)
                 {
                     if (Position.Y < waypoint.Y + 50 && Position.Y > waypoint.Y - 50)
@@ -286,12 +286,12 @@ namespace nightofthefred
             V.Y /= (float)length; 
             if (hurt == false)
             {
-                Position += new Vector2((float)Speed * V.X, (float)Speed * V.Y);
+                Position += new Vector2(Speed * V.X, Speed * V.Y);
                
             }
             else
             {
-                Position += (new Vector2((float)Speed * V.X, (float)Speed * V.Y)/3);
+                Position += (new Vector2(Speed * V.X, Speed * V.Y)/3);
             }
         }
         public void CheckDistance(GameTime gameTime, Vector2 Target)
