@@ -114,8 +114,7 @@ namespace nightofthefred
             if (playerChoice == 0)
             {
                 Random rng = new Random();
-                int n = rng.Next(100);
-                if (n < 50)
+                if (rng.Next(100) < 50)
                 {
 
                     playerChoice = 1;
