@@ -80,8 +80,8 @@ namespace nightofthefred
         {
             if (playerChoice == 0)
             {
-                Random random4 = new Random();
-                if (random4.Next(100) < 50)
+                Random rng = new Random();
+                if (rng.Next(100) < 50)
                 {
                     playerChoice = 1;
                 }

@@ -67,8 +67,8 @@ namespace nightofthefred
         {
             if (playerChoice == 0)
             {
-                System.Random rf = new Random();
-                if (rf.Next(100) < 50)
+                Random rng = new Random();
+                if (rng.Next(100) < 50)
                 {
                     playerChoice = 1;
                 }
