@@ -248,7 +248,7 @@ namespace nightofthefred
                 if (Global.SaveDevice.IsReady)
                 {
                     Global.SaveDevice.SaveAsync(Global.containerName,
-                        Global.fileName_options, stream =>
+                        Global.fileName_stats, stream =>
                     {
                         using (StreamWriter writer = new StreamWriter(stream))
                         {
@@ -279,10 +279,10 @@ namespace nightofthefred
             try
             {
                 if (Global.SaveDevice.FileExists(Global.containerName,
-                                            Global.fileName_options))
+                                            Global.fileName_stats))
                 {
                     Global.SaveDevice.Load(Global.containerName,
-                               Global.fileName_options, stream =>
+                               Global.fileName_stats, stream =>
                     {
                         using (StreamReader reader = new StreamReader(stream))
                         {

@@ -6,6 +6,6 @@ namespace nightofthefred
     {
         public static IAsyncSaveDevice SaveDevice;
         public static string containerName = "NightoftheFred";
-        public static string fileName_options = "stats.txt";
+        public static string fileName_stats = "stats.txt";
     }
 }
