@@ -1284,12 +1284,12 @@ namespace nightofthefred
 
                 if (Equipped == 4)
                 {
-                    string d = (CurrentWeapon.Ammo - CurrentWeapon.AmmoUsed).ToString("00");
-                    string e = (CurrentWeapon.MaxAmmo - CurrentWeapon.AmmoUsed2).ToString("00");
+                    string clip = (CurrentWeapon.Ammo - CurrentWeapon.AmmoUsed).ToString("00");
+                    string reserve = (CurrentWeapon.MaxAmmo - CurrentWeapon.AmmoUsed2).ToString("00");
 
                     if (CurrentWeapon.Name == "Pistol")
                     {
-                        e = "UNLIM";
+                        reserve = "UNLIM";
                     }
 
                     if (CurrentWeapon.MaxAmmo - CurrentWeapon.AmmoUsed2 <= 0)
@@ -1299,7 +1299,7 @@ namespace nightofthefred
 
                     else
                     {
-                        spritebatch.DrawString(font, d + "/" + e, new Vector2(165, 85), Color.Red);
+                        spritebatch.DrawString(font, clip + "/" + reserve, new Vector2(165, 85), Color.Red);
                     }
 
                     spritebatch.DrawString(font, "$" + Cash2, new Vector2(150, 118), Color.Red);
@@ -1307,12 +1307,12 @@ namespace nightofthefred
 
                 if (Equipped == 2)
                 {
-                    string f = (SecondWeapon.Ammo - SecondWeapon.AmmoUsed).ToString("00");
-                    string g = (SecondWeapon.MaxAmmo - SecondWeapon.AmmoUsed2).ToString("00");
+                    string clip = (SecondWeapon.Ammo - SecondWeapon.AmmoUsed).ToString("00");
+                    string reserve = (SecondWeapon.MaxAmmo - SecondWeapon.AmmoUsed2).ToString("00");
 
                     if (SecondWeapon.Name == "Pistol")
                     {
-                        g = "UNLIM";
+                        reserve = "UNLIM";
                     }
 
                     if (SecondWeapon.MaxAmmo - SecondWeapon.AmmoUsed2 <= 0)
@@ -1322,7 +1322,7 @@ namespace nightofthefred
 
                     else
                     {
-                        spritebatch.DrawString(font, f + "/" + g, new Vector2(165, 85), Color.Red);
+                        spritebatch.DrawString(font, clip + "/" + reserve, new Vector2(165, 85), Color.Red);
                     }
 
                     spritebatch.DrawString(font, "$" + Cash2, new Vector2(150, 118), Color.Red);
@@ -1534,29 +1534,29 @@ namespace nightofthefred
 
                 if (Equipped == 4)
                 {
-                    string h = (CurrentWeapon.Ammo - CurrentWeapon.AmmoUsed).ToString("00");
-                    string i = (CurrentWeapon.MaxAmmo - CurrentWeapon.AmmoUsed2).ToString("00");
+                    string clip = (CurrentWeapon.Ammo - CurrentWeapon.AmmoUsed).ToString("00");
+                    string reserve = (CurrentWeapon.MaxAmmo - CurrentWeapon.AmmoUsed2).ToString("00");
 
                     if (CurrentWeapon.Name == "Pistol")
                     {
-                        i = "UNLIM";
+                        reserve = "UNLIM";
                     }
 
-                    spritebatch.DrawString(font, h + "/" + i, new Vector2(1135, 85), Color.Red);
+                    spritebatch.DrawString(font, clip + "/" + reserve, new Vector2(1135, 85), Color.Red);
                     spritebatch.DrawString(font, "$" + Cash2, new Vector2(1120, 118), Color.Red);
                 }
 
                 if (Equipped == 2)
                 {
-                    string j = (SecondWeapon.Ammo - SecondWeapon.AmmoUsed).ToString("00");
-                    string k = (SecondWeapon.MaxAmmo - SecondWeapon.AmmoUsed2).ToString("00");
+                    string clip = (SecondWeapon.Ammo - SecondWeapon.AmmoUsed).ToString("00");
+                    string reserve = (SecondWeapon.MaxAmmo - SecondWeapon.AmmoUsed2).ToString("00");
 
                     if (SecondWeapon.Name == "Pistol")
                     {
-                        k = "UNLIM";
+                        reserve = "UNLIM";
                     }
 
-                    spritebatch.DrawString(font, j + "/" + k, new Vector2(1135, 85), Color.Red);
+                    spritebatch.DrawString(font, clip + "/" + reserve, new Vector2(1135, 85), Color.Red);
                     spritebatch.DrawString(font, "$" + Cash2, new Vector2(1120, 118), Color.Red);
                 }
             }
