@@ -437,7 +437,7 @@ namespace nightofthefred
                 Gems gem = new Gems();
                 gem.type = cash >= 500 ? 3 : cash >= 100 ? 2 : 1;
                 gem.Worth = gem.type == 3 ? 500 : gem.type == 2 ? 100 : cash;
-                gem.Gem1 = gem.type == 3 ? gem3 : gem.type == 2 ? gem2 : gem1;
+                gem.Texture = gem.type == 3 ? gem3 : gem.type == 2 ? gem2 : gem1;
                 gem.Position = at + new Vector2(random.Next(0, 100), random.Next(60, 160));
                 gems.Add(gem);
                 cash -= gem.Worth;
@@ -446,7 +446,7 @@ namespace nightofthefred
             {
                 Gems box = new Gems();
                 box.ammo = true;
-                box.Gem1 = ammobox;
+                box.Texture = ammobox;
                 box.Position = at + new Vector2(random.Next(0, 100), random.Next(60, 160));
                 gems.Add(box);
             }

@@ -10,7 +10,7 @@ namespace nightofthefred
             get;
             set;
         }
-        public Texture2D Gem1;
+        public Texture2D Texture;
         public int type
         {
             get;
@@ -21,11 +21,11 @@ namespace nightofthefred
         public Rectangle hitbox;
         public void Update(GameTime GT)
         {
-            hitbox = new Rectangle((int)Position.X - 50, (int)Position.Y - 50, Gem1.Width + 100, Gem1.Height + 100);
+            hitbox = new Rectangle((int)Position.X - 50, (int)Position.Y - 50, Texture.Width + 100, Texture.Height + 100);
         }
         public void Draw(SpriteBatch sb)
         {
-            sb.Draw(Gem1, Position, Color.White);
+            sb.Draw(Texture, Position, Color.White);
         }
 
     }
